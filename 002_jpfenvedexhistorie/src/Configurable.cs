@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace jp.fenvedex.historie
+{
+	/// <summary>
+	/// Implemented by parts whose settings the user can edit.
+	/// </summary>
+	public interface Configurable
+	{
+		void configure();
+	}
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Xml.Serialization;
+
+namespace jp.fenvedex.historie
+{
+	/// <summary>
+	/// Settings common to every stored file version.
+	/// </summary>
+	public interface Preference
+	{
+		string storeFolder { get; set; }
+
+		int storeSpan { get; set; }
+
+		int idleSpan { get; set; }
+	}
+}
