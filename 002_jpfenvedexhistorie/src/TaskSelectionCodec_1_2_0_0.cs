@@ -15,10 +15,10 @@ namespace jp.fenvedex.historie
 				result.selectTaskOnActivation = value.selectTaskOnActivation;
 				// The limit grows by 1 because "その他" now takes a place inside the list.
 				result.maxTaskCount = value.maxTaskCount + 1;
-				// Runs from the last index, "その他", down to 0, so the oldest ends at the back; 2
-				// tasks [a,b] become [b,a,その他].
-				for (int i = value.getTaskCount(); (i -= 1) >= 0; ) {
-					result.setSelectedTask(value.getTask(i));
+				// Takes the last index, "その他", first and then the tasks from the oldest at 0, so
+				// the newest ends at the front; 2 tasks [a,b] become [b,a,その他].
+				for (int i = 0, count = value.getTaskCount(); i < count; i++) {
+					result.setSelectedTask(value.getTask((i + count - 1) % count));
 				}
 				return result;
 			}
