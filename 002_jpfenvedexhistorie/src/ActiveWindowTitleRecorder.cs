@@ -87,8 +87,12 @@ namespace jp.fenvedex.historie
 					comeBack();
 				}
 			} else if (idle) {
-				// The away period begins at the last input, where the current period ends.
+				// The away period begins at the last input, where the current period ends, but not
+				// before that period began.
 				DateTime away = now.AddMilliseconds(-idleTime);
+				if (away < mDuration.dateTime) {
+					away = mDuration.dateTime;
+				}
 				end(away);
 				mDuration = new Duration(away, mTaskSelection.getSelectedTask(), IDLE_TITLE);
 				mIdle = true;
