@@ -106,6 +106,7 @@ namespace jp.fenvedex.historie
         }
         private void onExit(Object aSender, EventArgs aEvent)
         {
+            mMainIcon.Visible = false;
             Application.Exit();
         }
         protected override void OnHandleCreated(EventArgs aEvent)
