@@ -44,6 +44,7 @@ namespace jp.fenvedex.historie
 		{
 			mTimer.Stop();
 			end(DateTime.Now);
+			mIdle = false;
 			mChangeTask(mTaskSelection.getSelectedTask());
 		}
 
@@ -108,7 +109,9 @@ namespace jp.fenvedex.historie
 		/// </summary>
 		private void comeBack()
 		{
-			mTimer.Stop();
+			// The timer runs on without its poll while the dialog is open, so isRunning stays
+			// true for the task change and turns false if stop() comes meanwhile.
+			mTimer.Tick -= poll;
 			try {
 				if (mTaskSelection.selectTaskOnActivation) {
 					IdleTaskSelectionDialog dialog
@@ -118,20 +121,25 @@ namespace jp.fenvedex.historie
 						mChangeTask(mTaskSelection.getSelectedTask());
 					}
 				}
-				if (mIdle) {
-					endIdle();
+				endIdle();
+				if (isRunning()) {
+					begin(DateTime.Now);
 				}
-				begin(DateTime.Now);
 			} finally {
-				mTimer.Start();
+				mTimer.Tick += poll;
 			}
 		}
 
+		/// <summary>
+		/// Writes the away period unless stop() has written it already.
+		/// </summary>
 		private void endIdle()
 		{
-			mDuration.task = mTaskSelection.getSelectedTask();
-			end(DateTime.Now);
-			mIdle = false;
+			if (mIdle) {
+				mDuration.task = mTaskSelection.getSelectedTask();
+				end(DateTime.Now);
+				mIdle = false;
+			}
 		}
 
 		private void begin(DateTime aNow)
