@@ -29,14 +29,15 @@ public class CSVTest
 		writer.writeField("he\"y");
 		writer.writeField("");
 		writer.writeEndOfRecord();
+		writer.writeField("\r\n");
 		writer.writeField("次");
 		writer.writeEndOfRecord();
 
-		Assert.Equal("\"a,b\",\"he\"\"y\",\"\"\r\n\"次\"\r\n", text.ToString());
+		Assert.Equal("\"a,b\",\"he\"\"y\",\"\"\r\n\"\r\n\",\"次\"\r\n", text.ToString());
 		List<string[]> records = read(new StringReader(text.ToString()));
 		Assert.Equal(2, records.Count);
 		Assert.Equal(new string[] { "a,b", "he\"y", "" }, records[0]);
-		Assert.Equal(new string[] { "次" }, records[1]);
+		Assert.Equal(new string[] { "\r\n", "次" }, records[1]);
 	}
 
 	[Fact]

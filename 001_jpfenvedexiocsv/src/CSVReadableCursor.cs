@@ -39,8 +39,9 @@ namespace jp.fenvedex.io.csv {
 
       string end_of_record = tokenReader.getEndOfRecord();
       // The reader always returns the terminator before null, so this loop ends at each record
-      // end.
-      while ( token != end_of_record ) {
+      // end. It returns its own terminator string, so the check is by reference: a quoted field
+      // whose text equals the terminator stays a field.
+      while ( (object)token != (object)end_of_record ) {
 	fields.Add( token );
 	token = tokenReader.readToken();
       }
