@@ -35,7 +35,9 @@ namespace jp.fenvedex.historie
         }
         private void changeTask(String aTask)
         {
-            mMainIcon.Text = "historie " + (mActiveWindowTitleRecorder.isRunning() ? "記録中" : "待機中") + ": " + aTask;
+            String text = "historie " + (mActiveWindowTitleRecorder.isRunning() ? "記録中" : "待機中") + ": " + aTask;
+            // The tray text holds at most 63 characters, so a long task name is cut there.
+            mMainIcon.Text = text.Length > 63 ? text.Substring(0, 63) : text;
         }
         public virtual bool isRunning()
         {
