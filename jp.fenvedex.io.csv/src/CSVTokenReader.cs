@@ -69,9 +69,9 @@ namespace jp.fenvedex.io.csv {
       case STATE_NORMAL: { // フィールドを読み込んでいる最中。
 	TextReader    adaptee = mAdaptee;
 	StringBuilder buffer  = mBuffer;
-	// Holds the first character of the terminator; only this character is checked here, and the
-	// rest are matched by readEndOfRecord.
-	char          second_end_of_record = mEndOfRecord[ 0 ];
+	// Only the first character of the terminator is checked here, and the rest are matched by
+	// readEndOfRecord.
+	char          first_end_of_record = mEndOfRecord[ 0 ];
 	int           letter;
 
 	bool escaping = false;
@@ -111,7 +111,7 @@ namespace jp.fenvedex.io.csv {
 	    buffer.Length = 0;
 	    return field;
 	  }
-	  else if ( letter == second_end_of_record ) {
+	  else if ( letter == first_end_of_record ) {
 	    // Column 1 means the terminator starts a row, so an empty line gives a terminator with no
 	    // field; after "a," the field before the terminator is "".
 	    if ( mColumnIndex == 1 ) {
