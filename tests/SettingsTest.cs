@@ -24,7 +24,7 @@ public class SettingsTest
 		taskSelection.setSelectedTask("設計");
 		Codec.encodeTaskSelection(taskSelection);
 
-		Preference read = Codec.decodePreferece();
+		Preference read = Codec.decodePreference();
 		Assert.Equal("/tmp/履歴", read.storeFolder);
 		Assert.Equal(7, read.storeSpan);
 		Assert.Equal(0, read.idleSpan);

@@ -18,7 +18,7 @@ namespace jp.fenvedex.historie
 		public ActiveWindowTitleRecorder(ChangeTask aChangeTask)
 		{
 			mChangeTask = aChangeTask;
-			mPreference = Codec.decodePreferece();
+			mPreference = Codec.decodePreference();
 			mTaskSelection = Codec.decodeTaskSelection();
 			// A Windows Forms timer ticks on the UI thread, so dialogs can open from a poll.
 			mTimer = new System.Windows.Forms.Timer();

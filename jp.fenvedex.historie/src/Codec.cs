@@ -36,7 +36,7 @@ namespace jp.fenvedex.historie
 			return getPreferenceName("historie.preference");
 		}
 
-		public static Preference decodePreferece()
+		public static Preference decodePreference()
 		{
 			return new PreferenceCodec_1_2_0_0().decode(getPreferenceName());
 		}

@@ -32,7 +32,7 @@ namespace jp.fenvedex.historie
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Historie));
             this.mMainIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.mMainMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.mToggleRecodingMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mToggleRecordingMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.mタスク選択ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -53,7 +53,7 @@ namespace jp.fenvedex.historie
             // 
             this.mMainMenu.AccessibleName = "Hello!Nia!";
             this.mMainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mToggleRecodingMenu,
+            this.mToggleRecordingMenu,
             this.toolStripSeparator1,
             this.mタスク選択ToolStripMenuItem,
             this.toolStripSeparator2,
@@ -64,14 +64,14 @@ namespace jp.fenvedex.historie
             this.mMainMenu.Size = new System.Drawing.Size(195, 148);
             this.mMainMenu.Text = "メニュー";
             // 
-            // mToggleRecodingMenu
+            // mToggleRecordingMenu
             // 
-            this.mToggleRecodingMenu.AutoToolTip = true;
-            this.mToggleRecodingMenu.Name = "mToggleRecodingMenu";
-            this.mToggleRecodingMenu.Size = new System.Drawing.Size(194, 22);
-            this.mToggleRecodingMenu.Text = "中断";
-            this.mToggleRecodingMenu.ToolTipText = "履歴の記録を中断します。";
-            this.mToggleRecodingMenu.Click += new System.EventHandler(this.onClickToggle);
+            this.mToggleRecordingMenu.AutoToolTip = true;
+            this.mToggleRecordingMenu.Name = "mToggleRecordingMenu";
+            this.mToggleRecordingMenu.Size = new System.Drawing.Size(194, 22);
+            this.mToggleRecordingMenu.Text = "中断";
+            this.mToggleRecordingMenu.ToolTipText = "履歴の記録を中断します。";
+            this.mToggleRecordingMenu.Click += new System.EventHandler(this.onClickToggle);
             // 
             // toolStripSeparator1
             // 
@@ -130,7 +130,7 @@ namespace jp.fenvedex.historie
 
         private System.Windows.Forms.NotifyIcon mMainIcon;
         private System.Windows.Forms.ContextMenuStrip mMainMenu;
-        private System.Windows.Forms.ToolStripMenuItem mToggleRecodingMenu;
+        private System.Windows.Forms.ToolStripMenuItem mToggleRecordingMenu;
         private System.Windows.Forms.ToolStripMenuItem mExitMenu;
         private System.Windows.Forms.ToolStripMenuItem mShowAboutHistorieMenu;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;

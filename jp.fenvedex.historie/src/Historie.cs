@@ -49,8 +49,8 @@ namespace jp.fenvedex.historie
             try
             {
                 mActiveWindowTitleRecorder.start();
-                mToggleRecodingMenu.Text = "中断";
-                mToggleRecodingMenu.ToolTipText = "履歴の記録を中断します。";
+                mToggleRecordingMenu.Text = "中断";
+                mToggleRecordingMenu.ToolTipText = "履歴の記録を中断します。";
                 // Created last, so a failure in the recorder's start leaves the timer null and
                 // isRunning false. Ticks every 150 ms from the start.
                 mTaskTrayAnimationTimer = new System.Threading.Timer(animate, null, 0, 150);
@@ -68,8 +68,8 @@ namespace jp.fenvedex.historie
                 // queued see isRunning false and skip the icon change.
                 mTaskTrayAnimationTimer.Dispose();
                 mTaskTrayAnimationTimer = null;
-                mToggleRecodingMenu.ToolTipText = "履歴の記録を再開します。";
-                mToggleRecodingMenu.Text = "再開";
+                mToggleRecordingMenu.ToolTipText = "履歴の記録を再開します。";
+                mToggleRecordingMenu.Text = "再開";
                 mActiveWindowTitleRecorder.stop();
             }
             catch (Exception exception)

@@ -21,7 +21,7 @@ namespace jp.fenvedex.historie
 		/// The argument is ignored; this overload builds defaults: a limit of 20 and a single "その他"
 		/// entry.
 		/// </summary>
-		public TaskSelection_1_2_0_0(Object aDummmy)
+		public TaskSelection_1_2_0_0(Object aDummy)
 		{
 			mSelectTaskOnActive = true;
 			mMaxTaskCount = 20;
