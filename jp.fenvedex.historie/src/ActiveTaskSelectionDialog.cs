@@ -20,7 +20,7 @@ namespace jp.fenvedex.historie
                 task.Items.Add(aTaskSelection.getTask(i));
             }
             task.SelectedItem = aTaskSelection.getSelectedTask();
-            task.KeyDown += new KeyEventHandler(this._KeyDown);
+            task.KeyDown += new KeyEventHandler(this.mTask_KeyDown);
             // Starts as Cancel, so closing by the window frame or Cancel reports no change; only
             // close() raises it to OK.
             DialogResult = DialogResult.Cancel;
@@ -37,10 +37,10 @@ namespace jp.fenvedex.historie
             }
             Dispose();
         }
-        private void _KeyDown(Object aSender, KeyEventArgs aEvent)
+        private void mTask_KeyDown(Object aSender, KeyEventArgs aEvent)
         {
-            // Key value 13 is Enter, so Enter in the combo box commits like the OK button.
-            if (aEvent.KeyValue == 13)
+            // Enter in the combo box commits like the OK button.
+            if (aEvent.KeyCode == Keys.Enter)
             {
                 close();
             }

@@ -23,25 +23,25 @@ namespace jp.fenvedex.historie
 				task1.Items.Add(aTaskSelection.getTask(i));
 			}
 			task1.SelectedItem = aTaskSelection.getSelectedTask();
-			task1.KeyDown += _KeyDown1;
+			task1.KeyDown += mTask1_KeyDown;
 
 			ComboBox task2 = mTask2;
 			for (int i = 0 ; i < size ; i++) {
 				task2.Items.Add(aTaskSelection.getTask(i));
 			}
 			task2.SelectedItem = aTaskSelection.getSelectedTask();
-			task2.KeyDown += _KeyDown2;
+			task2.KeyDown += mTask2_KeyDown;
 
 			// Stays Cancel unless close() changes the selected task, so closing without a change
 			// reports Cancel.
 			DialogResult = DialogResult.Cancel;
 		}
 
-		private void _KeyDown1(object aSender, KeyEventArgs aEvent)
+		private void mTask1_KeyDown(object aSender, KeyEventArgs aEvent)
 		{
-			int keyValue = aEvent.KeyValue;
-			// 9 and 13 are the Tab and Enter key values; both move focus to the second box.
-			if (keyValue == 9 || keyValue == 13) { // tab or enter
+			Keys key = aEvent.KeyCode;
+			// Tab and Enter both move focus to the second box.
+			if (key == Keys.Tab || key == Keys.Enter) {
 				mTask2.Focus();
 			}
 		}
@@ -72,13 +72,13 @@ namespace jp.fenvedex.historie
 			Dispose();
 		}
 
-		private void _KeyDown2(object aSender, KeyEventArgs aEvent)
+		private void mTask2_KeyDown(object aSender, KeyEventArgs aEvent)
 		{
-			int keyValue = aEvent.KeyValue;
+			Keys key = aEvent.KeyCode;
 			// In the second box Tab goes back to the first box and Enter closes the dialog.
-			if (keyValue == 9) { // tab
+			if (key == Keys.Tab) {
 				mTask1.Focus();
-			} else if (keyValue == 13) { // enter
+			} else if (key == Keys.Enter) {
 				close();
 			}
 		}
@@ -95,8 +95,8 @@ namespace jp.fenvedex.historie
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && (components2 != null)) {
-				components2.Dispose();
+			if (disposing && (components != null)) {
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -186,7 +186,7 @@ namespace jp.fenvedex.historie
 			this.PerformLayout();
 		}
 
-		private System.ComponentModel.IContainer components2;
+		private System.ComponentModel.IContainer components;
 
 		private System.Windows.Forms.ComboBox mTask1;
 
