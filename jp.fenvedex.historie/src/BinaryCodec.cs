@@ -1,5 +1,4 @@
 using System.IO;
-using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace jp.fenvedex.historie

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Xml.Serialization;
-using System.Runtime.Serialization.Formatters.Binary;
 
 namespace jp.fenvedex.historie
 {

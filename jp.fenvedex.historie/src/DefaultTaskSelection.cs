@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Runtime.Serialization;
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Xml.Serialization;
 
 namespace jp.fenvedex.historie
 {

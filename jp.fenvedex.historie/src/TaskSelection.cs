@@ -1,6 +1,3 @@
-using System.Runtime.Serialization.Formatters.Binary;
-using System.Xml.Serialization;
-
 namespace jp.fenvedex.historie
 {
 	/// <summary>
